@@ -83,9 +83,9 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             Sys_Spec_Full = 1;
             Sys_Spec_GameEffects = 1;
             Sys_Spec_ObjectDetail = 1;
-            // Sys_Spec_Texture, Sys_Spec_VolumetricEffects and Sys_Spec_Water get no default here,
-            // so they start at 0 and are written as 0 unless a config file sets them.
-            Sys_Spec_ObjectDetail = 1;
+            Sys_Spec_Texture = 1;
+            Sys_Spec_VolumetricEffects = 1;
+            Sys_Spec_Water = 1;
             Sys_Spec_Particles = 1;
             Sys_Spec_Physics = 1;
             Sys_Spec_Quality = 1;

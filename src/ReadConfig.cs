@@ -283,6 +283,10 @@ namespace Crysis_2_Advanced_Graphics_Options_2
                     {
                         GraphicsOptions.G_SkipIntro = Convert.ToInt32(Value);
                     }
+                    else if (Command.Equals("g_usehitsoundfeedback"))
+                    {
+                        GraphicsOptions.G_UseHitSoundFeedback = Convert.ToInt32(Value);
+                    }
                 }
             }
         }

@@ -76,7 +76,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2.Tests
         [Fact]
         public void WriteConfigReplacesTheGameFilesAndReadsBackTheSame()
         {
-            WriteGameFile("autoexec.cfg", "cl_fov = 60\n");
+            WriteGameFile("autoexec.cfg", "g_useHitSoundFeedback = 1\ncl_fov = 60\n");
             WriteGameFile("system.cfg", "sys_maxfps = 30\n");
 
             using (MainForm Form = StartProgram(GameFolder))
@@ -95,7 +95,9 @@ namespace Crysis_2_Advanced_Graphics_Options_2.Tests
                     }
 
                     GraphicsOptions Options = ReadBack.CurrentUsersGraphicsOptions;
-                    Assert.Equal(new[] { 60, 30 }, new[] { Options.CL_Fov, Options.Sys_MaxFPS });
+                    Assert.Equal(new[] { 1, 60, 30 }, new[] { Options.G_UseHitSoundFeedback, Options.CL_Fov, Options.Sys_MaxFPS });
+                    // Not in the game files, so written from the defaults
+                    Assert.Equal(new[] { 1, 1, 1 }, new[] { Options.Sys_Spec_Texture, Options.Sys_Spec_VolumetricEffects, Options.Sys_Spec_Water });
                 }
             }
         }
