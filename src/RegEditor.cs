@@ -33,35 +33,30 @@ namespace Crysis_2_Advanced_Graphics_Options_2
         {
             string Crysis2Root = "";
 
-            // These comparisons only match exact strings. getOSInfo inserts the service pack name
-            // when one exists, so a result like "Windows 7 Service Pack 1 64-bit" matches no
-            // branch and the path falls through to the folder prompt.
+            // These comparisons only match exact strings, which getOSInfo returns without the
+            // service pack.
             if (OSVersion == "Windows XP 32-bit")
             {
-                // The value name read here, "Crysis 2 Root Direcotry", differs in spelling from
-                // the name SaveRootToReg writes, "Crysis 2 Root Directory".
+                // The value name read here is the one SaveRootToReg writes.
                 Crysis2Root = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Crysis2AdvacedGraphicsOptions",
-                                                                                 "Crysis 2 Root Direcotry", "DoesNotExist");
+                                                                                 "Crysis 2 Root Directory", "DoesNotExist");
             }
             else if (OSVersion == "Windows 7 32-bit")
             {
                 Crysis2Root = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Crysis2AdvacedGraphicsOptions",
-                                                                                "Crysis 2 Root Direcotry", "DoesNotExist");
+                                                                                "Crysis 2 Root Directory", "DoesNotExist");
             }
             else if (OSVersion == "Windows 7 64-bit")
             {
                 // On 64-bit Windows, a 32-bit view of HKLM\SOFTWARE is found under Wow6432Node.
                 Crysis2Root = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\Crysis2AdvacedGraphicsOptions",
-                                                                                "Crysis 2 Root Direcotry", "DoesNotExist");
+                                                                                "Crysis 2 Root Directory", "DoesNotExist");
             }
 
-            // Registry.GetValue returns null when the key itself is missing. That null is not
-            // caught here, but the check after this block handles it.
-            if (Crysis2Root == "" || Crysis2Root == "DoesNotExist")
+            // Registry.GetValue returns null when the key itself is missing, as on the first start.
+            if (Crysis2Root == null || Crysis2Root == "" || Crysis2Root == "DoesNotExist")
             {
-                // getOSInfo never returns the bare "Windows XP", so XP systems always reach the
-                // else branch.
-                if (OSVersion == "Windows XP")
+                if (OSVersion == "Windows XP 32-bit")
                 {
                     Crysis2Root = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Crytek\\Crysis2", "Install Dir", "DoesNotExist");
                 }
@@ -207,19 +202,14 @@ namespace Crysis_2_Advanced_Graphics_Options_2
                 }
             }
             //Make sure we actually got something in our OS check
-            //We don't want to just return " Service Pack 2" or " 32-bit"
+            //We don't want to just return " 32-bit"
             //That information is useless without the OS version.
             if (OperatingSystem != "")
             {
                 //Got something.  Let's prepend "Windows" and get more info.
+                //The service pack is left out, so that FindAndSaveCrysis2Root's comparisons match.
                 OperatingSystem = "Windows " + OperatingSystem;
-                //See if there's a Service Pack installed.
-                if (os.ServicePack != "")
-                {
-                    //Append it to the OS name.  i.e. "Windows XP Service Pack 3"
-                    OperatingSystem += " " + os.ServicePack;
-                }
-                //Append the OS architecture.  i.e. "Windows XP Service Pack 3 32-bit"
+                //Append the OS architecture.  i.e. "Windows XP 32-bit"
                 OperatingSystem += " " + getOSArchitecture().ToString() + "-bit";
             }
             //Return the information we've gathered.
