@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -66,7 +67,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             AutoEXEFile.WriteLine("");
             AutoEXEFile.WriteLine("; Skip Intro");
             // Each entry is written as "name = value" with one space on each side of '='.
-            // ReadConfig relies on exactly that spacing to split the name from the value.
+            // ReadConfig splits the name from the value at the first space.
             AutoEXEFile.WriteLine("g_skipIntro = " + FinalUserGraphicsOptions.G_SkipIntro.ToString());
             AutoEXEFile.WriteLine("");
             AutoEXEFile.WriteLine("; System Specs");
@@ -86,11 +87,10 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             AutoEXEFile.WriteLine("; Control Options");
             AutoEXEFile.WriteLine("cl_crouchtoggle = " + FinalUserGraphicsOptions.Cl_CrouchToggle.ToString());
             AutoEXEFile.WriteLine("cl_zoomtoggle = " + FinalUserGraphicsOptions.Cl_ZoomToggle.ToString());
-            // Doubles are formatted with the current culture. Under a culture that uses a comma as
-            // the decimal mark, 0.5 is written as "0,5", and the reader has to parse it with the
-            // same culture.
-            AutoEXEFile.WriteLine("i_mouse_smooth = " + FinalUserGraphicsOptions.I_Mouse_Smooth.ToString());
-            AutoEXEFile.WriteLine("i_mouse_accel = " + FinalUserGraphicsOptions.I_Mouse_Accel.ToString());
+            // Doubles are written with a '.' decimal mark whatever the culture, as ReadConfig reads
+            // them.
+            AutoEXEFile.WriteLine("i_mouse_smooth = " + FinalUserGraphicsOptions.I_Mouse_Smooth.ToString(CultureInfo.InvariantCulture));
+            AutoEXEFile.WriteLine("i_mouse_accel = " + FinalUserGraphicsOptions.I_Mouse_Accel.ToString(CultureInfo.InvariantCulture));
             AutoEXEFile.WriteLine("");
             AutoEXEFile.WriteLine("; FoV Configs");
             AutoEXEFile.WriteLine("cl_fov = " + FinalUserGraphicsOptions.CL_Fov.ToString());
@@ -111,7 +111,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             AutoEXEFile.WriteLine("r_colorgrading = " + FinalUserGraphicsOptions.R_ColorGrading.ToString());
             AutoEXEFile.WriteLine("");
             AutoEXEFile.WriteLine("; Bloom Config");
-            AutoEXEFile.WriteLine("r_hdrbrightlevel = " + FinalUserGraphicsOptions.R_HDRBrightLevel.ToString());
+            AutoEXEFile.WriteLine("r_hdrbrightlevel = " + FinalUserGraphicsOptions.R_HDRBrightLevel.ToString(CultureInfo.InvariantCulture));
             AutoEXEFile.WriteLine("");
             AutoEXEFile.WriteLine("; Shadows Config");
             AutoEXEFile.WriteLine("e_shadows = " + FinalUserGraphicsOptions.E_Shadows.ToString());
@@ -184,8 +184,8 @@ namespace Crysis_2_Advanced_Graphics_Options_2
                 AutoEXEFile.WriteLine("; Control Options");
                 AutoEXEFile.WriteLine("cl_crouchtoggle = " + FinalUserGraphicsOptions.Cl_CrouchToggle.ToString());
                 AutoEXEFile.WriteLine("cl_zoomtoggle = " + FinalUserGraphicsOptions.Cl_ZoomToggle.ToString());
-                AutoEXEFile.WriteLine("i_mouse_smooth = " + FinalUserGraphicsOptions.I_Mouse_Smooth.ToString());
-                AutoEXEFile.WriteLine("i_mouse_accel = " + FinalUserGraphicsOptions.I_Mouse_Accel.ToString());
+                AutoEXEFile.WriteLine("i_mouse_smooth = " + FinalUserGraphicsOptions.I_Mouse_Smooth.ToString(CultureInfo.InvariantCulture));
+                AutoEXEFile.WriteLine("i_mouse_accel = " + FinalUserGraphicsOptions.I_Mouse_Accel.ToString(CultureInfo.InvariantCulture));
                 AutoEXEFile.WriteLine("");
                 AutoEXEFile.WriteLine("; FoV Configs");
                 AutoEXEFile.WriteLine("cl_fov = " + FinalUserGraphicsOptions.CL_Fov.ToString());
@@ -206,7 +206,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2
                 AutoEXEFile.WriteLine("r_colorgrading = " + FinalUserGraphicsOptions.R_ColorGrading.ToString());
                 AutoEXEFile.WriteLine("");
                 AutoEXEFile.WriteLine("; Bloom Config");
-                AutoEXEFile.WriteLine("r_hdrbrightlevel = " + FinalUserGraphicsOptions.R_HDRBrightLevel.ToString());
+                AutoEXEFile.WriteLine("r_hdrbrightlevel = " + FinalUserGraphicsOptions.R_HDRBrightLevel.ToString(CultureInfo.InvariantCulture));
                 AutoEXEFile.WriteLine("");
                 AutoEXEFile.WriteLine("; Shadows Config");
                 AutoEXEFile.WriteLine("e_shadows = " + FinalUserGraphicsOptions.E_Shadows.ToString());

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
 
@@ -111,8 +112,9 @@ namespace Crysis_2_Advanced_Graphics_Options_2
         /// </summary>
         public void FillDataStructure()
         {
-            // The parser accepts two forms. "name = value" splits at the first space and skips
-            // three characters, " = ". "name=value" has no space and splits at '='.
+            // The parser accepts two forms. "name = value" (or "name value") splits at the first
+            // space and drops the spaces and '=' around the value. "name=value" has no space and
+            // splits at '='.
             string Command;
             string Value;
             string Category;
@@ -120,18 +122,13 @@ namespace Crysis_2_Advanced_Graphics_Options_2
 
             for (int i = 0; i < ConfigStringList.Count; i++)
             {
-                // Category is a single character, so the comparison with "//" is never true. A
-                // line starting with "//" is only skipped if its name does not match any known
-                // setting.
+                // Lines starting with ';', "//" or '-' are comments.
                 Category = ConfigStringList[i].Substring(0, 1);
 
-                if (Category != ";" && Category != "//" && Category != "-")
+                if (Category != ";" && !ConfigStringList[i].StartsWith("//") && Category != "-")
                 {
                     ValueAssignedWithDoubleEquals = true;
 
-                    // A line that contains no space and no '=' leaves Index at -1, and the
-                    // Substring call below then throws, which aborts parsing of all remaining
-                    // lines.
                     int Index = ConfigStringList[i].IndexOf(' ');
 
                     if (Index == -1)
@@ -140,13 +137,19 @@ namespace Crysis_2_Advanced_Graphics_Options_2
                         ValueAssignedWithDoubleEquals = false;
                     }
 
+                    // A line that contains no space and no '=' holds no value and is skipped.
+                    if (Index == -1)
+                    {
+                        continue;
+                    }
+
                     Command = ConfigStringList[i].Substring(0, Index).ToLower();
 
                     if (ValueAssignedWithDoubleEquals)
                     {
-                        // Worked example: for "cl_fov = 60", Index is 6, so the value starts at
-                        // index 9 and is "60".
-                        Value = ConfigStringList[i].Substring((Index + 3), (ConfigStringList[i].Length - (Index + 3))).ToLower();
+                        // Worked example: for "cl_fov = 60", Index is 6, and the rest after it,
+                        // " = 60", less its spaces and '=', is "60". "cl_fov 60" gives the same.
+                        Value = ConfigStringList[i].Substring(Index + 1).Trim(' ', '=').ToLower();
                     }
                     else //No Double Equals Assigning Value (Therefore a single = is being used.)
                     {
@@ -156,136 +159,144 @@ namespace Crysis_2_Advanced_Graphics_Options_2
                     }
 
                     // Names are lowercased before they are compared, so "g_skipIntro" in the file
-                    // matches "g_skipintro". Unknown names are ignored.
-                    if (Command.Equals("sys_spec_gameeffects"))
+                    // matches "g_skipintro". Unknown names are ignored, and a value that is not a
+                    // number in the expected form skips only its own line.
+                    try
                     {
-                        // Convert.ToInt32 throws on text such as "1.5" or trailing comments, and
-                        // nothing here catches that exception.
-                        GraphicsOptions.Sys_Spec_GameEffects = Convert.ToInt32(Value);
+                        if (Command.Equals("sys_spec_gameeffects"))
+                        {
+                            // Convert.ToInt32 throws on text such as "1.5" or trailing comments, and
+                            // the catch below leaves the setting as it was.
+                            GraphicsOptions.Sys_Spec_GameEffects = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_objectdetail"))
+                        {
+                            GraphicsOptions.Sys_Spec_ObjectDetail = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_particles"))
+                        {
+                            GraphicsOptions.Sys_Spec_Particles = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_postprocessing"))
+                        {
+                            GraphicsOptions.Sys_Spec_PostProcessing = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_shadows"))
+                        {
+                            GraphicsOptions.Sys_Spec_Shadows = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_quality"))
+                        {
+                            GraphicsOptions.Sys_Spec_Quality = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_shading"))
+                        {
+                            GraphicsOptions.Sys_Spec_Shading = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_sound"))
+                        {
+                            GraphicsOptions.Sys_Spec_Sound = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_texture"))
+                        {
+                            GraphicsOptions.Sys_Spec_Texture = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_volumetriceffects"))
+                        {
+                            GraphicsOptions.Sys_Spec_VolumetricEffects = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_water"))
+                        {
+                            GraphicsOptions.Sys_Spec_Water = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_spec_physics"))
+                        {
+                            GraphicsOptions.Sys_Spec_Physics = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("cl_crouchtoggle"))
+                        {
+                            GraphicsOptions.Cl_CrouchToggle = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("cl_zoomtoggle"))
+                        {
+                            GraphicsOptions.Cl_ZoomToggle = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("i_mouse_smooth"))
+                        {
+                            GraphicsOptions.I_Mouse_Smooth = Convert.ToDouble(Value, CultureInfo.InvariantCulture);
+                        }
+                        else if (Command.Equals("i_mouse_accel"))
+                        {
+                            GraphicsOptions.I_Mouse_Accel = Convert.ToDouble(Value, CultureInfo.InvariantCulture);
+                        }
+                        else if (Command.Equals("cl_fov"))
+                        {
+                            GraphicsOptions.CL_Fov = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("pl_movement.power_sprint_targetfov"))
+                        {
+                            GraphicsOptions.PL_Movement_Power_Sprint_TargetFoV = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_postmsaa"))
+                        {
+                            GraphicsOptions.R_PostMSAA = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_useedgeaa"))
+                        {
+                            GraphicsOptions.R_UseEdgeAA = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_motionblur"))
+                        {
+                            GraphicsOptions.R_MotionBlur = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_ssao"))
+                        {
+                            GraphicsOptions.R_SSAO = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_ssaoquality"))
+                        {
+                            GraphicsOptions.R_SSAOQuality = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_colorgrading"))
+                        {
+                            GraphicsOptions.R_ColorGrading = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_hdrbrightlevel"))
+                        {
+                            GraphicsOptions.R_HDRBrightLevel = Convert.ToDouble(Value, CultureInfo.InvariantCulture);
+                        }
+                        else if (Command.Equals("e_shadows"))
+                        {
+                            GraphicsOptions.E_Shadows = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("g_radialblur"))
+                        {
+                            GraphicsOptions.G_RadialBlur = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_multigpu"))
+                        {
+                            GraphicsOptions.R_MultiGPU = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("sys_maxfps"))
+                        {
+                            GraphicsOptions.Sys_MaxFPS = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("r_vsync"))
+                        {
+                            GraphicsOptions.R_VSync = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("g_skipintro"))
+                        {
+                            GraphicsOptions.G_SkipIntro = Convert.ToInt32(Value);
+                        }
+                        else if (Command.Equals("g_usehitsoundfeedback"))
+                        {
+                            GraphicsOptions.G_UseHitSoundFeedback = Convert.ToInt32(Value);
+                        }
                     }
-                    else if (Command.Equals("sys_spec_objectdetail"))
+                    catch (FormatException)
                     {
-                        GraphicsOptions.Sys_Spec_ObjectDetail = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_particles"))
-                    {
-                        GraphicsOptions.Sys_Spec_Particles = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_postprocessing"))
-                    {
-                        GraphicsOptions.Sys_Spec_PostProcessing = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_shadows"))
-                    {
-                        GraphicsOptions.Sys_Spec_Shadows = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_quality"))
-                    {
-                        GraphicsOptions.Sys_Spec_Quality = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_shading"))
-                    {
-                        GraphicsOptions.Sys_Spec_Shading = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_sound"))
-                    {
-                        GraphicsOptions.Sys_Spec_Sound = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_texture"))
-                    {
-                        GraphicsOptions.Sys_Spec_Texture = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_volumetriceffects"))
-                    {
-                        GraphicsOptions.Sys_Spec_VolumetricEffects = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_water"))
-                    {
-                        GraphicsOptions.Sys_Spec_Water = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_spec_physics"))
-                    {
-                        GraphicsOptions.Sys_Spec_Physics = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("cl_crouchtoggle"))
-                    {
-                        GraphicsOptions.Cl_CrouchToggle = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("cl_zoomtoggle"))
-                    {
-                        GraphicsOptions.Cl_ZoomToggle = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("i_mouse_smooth"))
-                    {
-                        GraphicsOptions.I_Mouse_Smooth = Convert.ToDouble(Value);
-                    }
-                    else if (Command.Equals("i_mouse_accel"))
-                    {
-                        GraphicsOptions.I_Mouse_Accel = Convert.ToDouble(Value);
-                    }
-                    else if (Command.Equals("cl_fov"))
-                    {
-                        GraphicsOptions.CL_Fov = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("pl_movement.power_sprint_targetfov"))
-                    {
-                        GraphicsOptions.PL_Movement_Power_Sprint_TargetFoV = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_postmsaa"))
-                    {
-                        GraphicsOptions.R_PostMSAA = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_useedgeaa"))
-                    {
-                        GraphicsOptions.R_UseEdgeAA = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_motionblur"))
-                    {
-                        GraphicsOptions.R_MotionBlur = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_ssao"))
-                    {
-                        GraphicsOptions.R_SSAO = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_ssaoquality"))
-                    {
-                        GraphicsOptions.R_SSAOQuality = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_colorgrading"))
-                    {
-                        GraphicsOptions.R_ColorGrading = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_hdrbrightlevel"))
-                    {
-                        GraphicsOptions.R_HDRBrightLevel = Convert.ToDouble(Value);
-                    }
-                    else if (Command.Equals("e_shadows"))
-                    {
-                        GraphicsOptions.E_Shadows = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("g_radialblur"))
-                    {
-                        GraphicsOptions.G_RadialBlur = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_multigpu"))
-                    {
-                        GraphicsOptions.R_MultiGPU = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("sys_maxfps"))
-                    {
-                        GraphicsOptions.Sys_MaxFPS = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("r_vsync"))
-                    {
-                        GraphicsOptions.R_VSync = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("g_skipintro"))
-                    {
-                        GraphicsOptions.G_SkipIntro = Convert.ToInt32(Value);
-                    }
-                    else if (Command.Equals("g_usehitsoundfeedback"))
-                    {
-                        GraphicsOptions.G_UseHitSoundFeedback = Convert.ToInt32(Value);
+
                     }
                 }
             }

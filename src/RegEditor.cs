@@ -117,8 +117,20 @@ namespace Crysis_2_Advanced_Graphics_Options_2
         {
             //This function creates a registry nubmer and adds the Crysis 2 root
             //directory to it.
-            Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Crysis2AdvacedGraphicsOptions",
-                "Crysis 2 Root Directory", Crysis2Root);
+            try
+            {
+                Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Crysis2AdvacedGraphicsOptions",
+                    "Crysis 2 Root Directory", Crysis2Root);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // Without administrator rights the folder is used but not remembered, and is
+                // looked up again on the next start.
+            }
+            catch (System.Security.SecurityException)
+            {
+
+            }
         }
 
 

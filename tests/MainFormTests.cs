@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -59,7 +60,8 @@ namespace Crysis_2_Advanced_Graphics_Options_2.Tests
         [Fact]
         public void StartReadsAutoexecThenSystemCfg()
         {
-            WriteGameFile("autoexec.cfg", "CL_FOV = 60\nsys_maxfps=90\n\nr_vsync = 1\n");
+            // A line with no value and one whose value is no number are skipped, and the rest is read
+            WriteGameFile("autoexec.cfg", "CL_FOV = 60\nsys_maxfps=90\n\nr_vsync 1\nflag\nsys_spec_shadows = 3 // high\n");
             WriteGameFile("system.cfg", "cl_fov=75\n;cl_fov = 1\n-cl_fov = 2\nunknown_name = 5\n");
 
             using (MainForm Form = StartProgram(GameFolder))
@@ -76,8 +78,11 @@ namespace Crysis_2_Advanced_Graphics_Options_2.Tests
         [Fact]
         public void WriteConfigReplacesTheGameFilesAndReadsBackTheSame()
         {
-            WriteGameFile("autoexec.cfg", "g_useHitSoundFeedback = 1\ncl_fov = 60\n");
+            WriteGameFile("autoexec.cfg", "g_useHitSoundFeedback = 1\ncl_fov = 60\ni_mouse_accel = 0.5\n");
             WriteGameFile("system.cfg", "sys_maxfps = 30\n");
+            // The game's files use '.' whatever the user's culture
+            CultureInfo Culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
             using (MainForm Form = StartProgram(GameFolder))
             {
@@ -96,10 +101,13 @@ namespace Crysis_2_Advanced_Graphics_Options_2.Tests
 
                     GraphicsOptions Options = ReadBack.CurrentUsersGraphicsOptions;
                     Assert.Equal(new[] { 1, 60, 30 }, new[] { Options.G_UseHitSoundFeedback, Options.CL_Fov, Options.Sys_MaxFPS });
+                    Assert.Equal(0.5, Options.I_Mouse_Accel);
                     // Not in the game files, so written from the defaults
                     Assert.Equal(new[] { 1, 1, 1 }, new[] { Options.Sys_Spec_Texture, Options.Sys_Spec_VolumetricEffects, Options.Sys_Spec_Water });
                 }
             }
+
+            CultureInfo.CurrentCulture = Culture;
         }
 
         [Fact]
