@@ -129,7 +129,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             }
             catch (System.Security.SecurityException)
             {
-
+                // Mono reports the same refusal this way.
             }
         }
 
