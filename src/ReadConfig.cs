@@ -117,24 +117,24 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             // splits at '='.
             string Command;
             string Value;
-            string Category;
-            bool ValueAssignedWithDoubleEquals = true;
+            string FirstCharacter;
+            bool ValueSeparatedBySpace = true;
 
             for (int i = 0; i < ConfigStringList.Count; i++)
             {
                 // Lines starting with ';', "//" or '-' are comments.
-                Category = ConfigStringList[i].Substring(0, 1);
+                FirstCharacter = ConfigStringList[i].Substring(0, 1);
 
-                if (Category != ";" && !ConfigStringList[i].StartsWith("//") && Category != "-")
+                if (FirstCharacter != ";" && !ConfigStringList[i].StartsWith("//") && FirstCharacter != "-")
                 {
-                    ValueAssignedWithDoubleEquals = true;
+                    ValueSeparatedBySpace = true;
 
                     int Index = ConfigStringList[i].IndexOf(' ');
 
                     if (Index == -1)
                     {
                         Index = ConfigStringList[i].IndexOf('=');
-                        ValueAssignedWithDoubleEquals = false;
+                        ValueSeparatedBySpace = false;
                     }
 
                     // A line that contains no space and no '=' holds no value and is skipped.
@@ -145,13 +145,13 @@ namespace Crysis_2_Advanced_Graphics_Options_2
 
                     Command = ConfigStringList[i].Substring(0, Index).ToLower();
 
-                    if (ValueAssignedWithDoubleEquals)
+                    if (ValueSeparatedBySpace)
                     {
                         // Worked example: for "cl_fov = 60", Index is 6, and the rest after it,
                         // " = 60", less its spaces and '=', is "60". "cl_fov 60" gives the same.
                         Value = ConfigStringList[i].Substring(Index + 1).Trim(' ', '=').ToLower();
                     }
-                    else //No Double Equals Assigning Value (Therefore a single = is being used.)
+                    else //No space, so a single = separates the value.
                     {
                         // Worked example: for "cl_fov=60", Index is 6, so the value starts at
                         // index 7 and is "60".
