@@ -88,7 +88,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2
 
                 // If the folder dialog is cancelled, SelectedPath is empty, and the block below
                 // then leaves the form unchanged.
-                Crysis2Root = RootFolderBrowser.SelectedPath.ToString();
+                Crysis2Root = RootFolderBrowser.SelectedPath;
             }
 
             //If a root directory is known.
