@@ -113,8 +113,7 @@ namespace Crysis_2_Advanced_Graphics_Options_2
             R_SSAO = 0;
             R_SSAOQuality = 0;
             R_ColorGrading = 0;
-            // This value is a double, so it is written with the current culture's decimal mark,
-            // for example "0,6" under a German culture.
+            // This value is a double, written and read with a '.' decimal mark in any culture.
             R_HDRBrightLevel = 0.6;
             R_HDRBrightThreshold = 3.0;
             E_Shadows = 0;
